@@ -95,15 +95,34 @@ namespace TubularProgressBar {
             this.Height = 12;
         }
 
+        /// <summary>
+        /// Paints the back tube, then the bar up to Value: lightest at the middle row, darker toward the edges
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e) {
+            int fill = this.Width * (_value - min) / (max - min);
+            int half = this.Height / 2;
+            for (int y = 0; y < this.Height; y++) {
+                int shade = 60 * (half - 2 * System.Math.Abs(y - half)) / (half + 1);
+                this.PaintRow(e.Graphics, cBackColor, shade, y, this.Width);
+                this.PaintRow(e.Graphics, cBaseColor, shade, y, fill);
+            }
+        }
+
+        private void PaintRow(Graphics g, Color color, int shade, int y, int width) {
+            Color c = shade >= 0 ? this.LightColor(color, shade) : this.DarkColor(color, -shade);
+            using (SolidBrush brush = new SolidBrush(c)) {
+                g.FillRectangle(brush, 0, y, width, 1);
+            }
+        }
+
         private Color LightColor(Color color, int inc) {
             int Rc = color.R;
             int Gc = color.G;
             int Bc = color.B;
-            // Each channel is raised only if the result stays within 255; a channel that would
-            // overflow keeps its old value, so R=250 with inc=10 stays 250.
-            if (Rc + inc <= 255) Rc += inc;
-            if (Gc + inc <= 255) Gc += inc;
-            if (Bc + inc <= 255) Bc += inc;
+            // Each channel is raised by inc and stops at 255, so R=250 with inc=10 gives 255.
+            Rc = System.Math.Min(Rc + inc, 255);
+            Gc = System.Math.Min(Gc + inc, 255);
+            Bc = System.Math.Min(Bc + inc, 255);
             // The alpha of the input colour is not carried over, so the result is always fully
             // opaque.
             return Color.FromArgb(Rc, Gc, Bc);
@@ -113,11 +132,10 @@ namespace TubularProgressBar {
             int Rc = color.R;
             int Gc = color.G;
             int Bc = color.B;
-            // A channel is lowered only if it would not go below 0; otherwise it is left unchanged
-            // rather than set to zero.
-            if (Rc >= inc) Rc -= inc;
-            if (Gc >= inc) Gc -= inc;
-            if (Bc >= inc) Bc -= inc;
+            // Each channel is lowered by inc and stops at 0.
+            Rc = System.Math.Max(Rc - inc, 0);
+            Gc = System.Math.Max(Gc - inc, 0);
+            Bc = System.Math.Max(Bc - inc, 0);
             return Color.FromArgb(Rc, Gc, Bc);
         }
     }
